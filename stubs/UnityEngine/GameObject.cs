@@ -29,8 +29,12 @@ namespace UnityEngine {
 			return scene.FirstOrDefault(g => g.name == name);
 		}
 
-		public T AddComponent<T>() where T : Component, new() {
-			T component = new T();
+		public T AddComponent<T>() where T : Component {
+			return (T)AddComponent(typeof(T));
+		}
+
+		public Component AddComponent(System.Type componentType) {
+			Component component = (Component)System.Activator.CreateInstance(componentType);
 			component.gameObject = this;
 			components.Add(component);
 			return component;
