@@ -60,8 +60,14 @@ public class crashfreedrive : MonoBehaviour {
  }
  
  void OnCollisionEnter (Collision col){
-  if (col.gameObject.name == "nesne")
+  if (col.gameObject.name == "nesne"){
+  reklamgoster = 0;
+  Time.timeScale = 0;
   sesoynat();
+  ShowButton = true;
+  }
+  if (col.gameObject.name == "bitis")
+  oyunbitti = 1;
  }
  
  void OnGUI (){ 

@@ -35,8 +35,7 @@ jCar.geri = false;
 
      // Acting on touch end gives one gear change per tap.
      if ( touch.phase == TouchPhase.Ended && vitesTexture.HitTest( touch.position ) == true ){
-    // While cameradegiskeni is 1 further taps are ignored; only a cancelled touch sets it back to
-    // 0.
+    // cameradegiskeni is 1 until a new touch begins, so one tap switches the gear once.
     if(cameradegiskeni == 0){
     if(jCar.geri == false){
     jCar.geri = true;
@@ -51,7 +50,7 @@ jCar.geri = false;
         cameradegiskeni = 1;
         } 
         
-        else if ( touch.phase == TouchPhase.Canceled && vitesTexture!= null)
+        else if ( touch.phase == TouchPhase.Began && vitesTexture!= null)
          cameradegiskeni = 0;
          
          
