@@ -77,10 +77,8 @@ public class Host {
 		car = null;
 		Application.loadedLevel = index;
 		Build(Scenes[index]);
-		foreach (GameObject g in GameObject.scene.ToList())
-			g.SendMessage("Awake");
-		foreach (GameObject g in GameObject.scene.ToList())
-			g.SendMessage("Start");
+		Send("Awake");
+		Send("Start");
 		Console.WriteLine("scene loaded: " + Scene);
 		return true;
 	}
@@ -163,15 +161,19 @@ public class Host {
 	void Frame(Touch[] touches, Vector2? click) {
 		Input.touches = touches;
 		GUI.click = click;
-		foreach (GameObject g in GameObject.scene.Where(g => g.active).ToList())
-			g.SendMessage("Update");
+		Send("Update");
 		GUI.drawn.Clear();
-		foreach (GameObject g in GameObject.scene.Where(g => g.active).ToList())
-			g.SendMessage("OnGUI");
+		Send("OnGUI");
 		string next = Application.levelToLoad;
 		Application.levelToLoad = null;
 		if (next != null)
 			Load(next);
+	}
+
+	/// <summary>Sends the message to every active object of the scene.</summary>
+	static void Send(string message) {
+		foreach (GameObject g in GameObject.scene.Where(g => g.active).ToList())
+			g.SendMessage(message);
 	}
 
 	/// <summary>What a player would see now.</summary>
