@@ -31,11 +31,11 @@ public class crash : MonoBehaviour {
     }
 
     /// <summary>
-    /// While the crash screen is up the timer stops; otherwise it counts down in scaled time, so
-    /// setting timeScale to 0 also freezes it.
+    /// While the crash screen is up or the finish is reached the timer stops; otherwise it counts
+    /// down in scaled time, so setting timeScale to 0 also freezes it.
     /// </summary>
     public virtual void Update() {
-        if (ShowButton) {
+        if (ShowButton || oyunbitti == 1) {
         } else
 			timer -=Time.deltaTime;
         
@@ -45,6 +45,7 @@ public class crash : MonoBehaviour {
             timer = 0;
             ShowButtonsurebitti = true; //Oyun bitti butonumuzu açtık  
 			Time.timeScale = 0;
+			sesdurdur();
         }
 		
 		// Finishing waits beklemetimeri seconds (1 by default) before the finish screen, and
@@ -56,6 +57,7 @@ public class crash : MonoBehaviour {
             	ShowfinishButton = true; //bitirme ekranındaki butonumuzu açtık  
 				Time.timeScale = 0;
 				oyunbitti = 0;
+				sesdurdur();
 			}
 		}
     }
@@ -86,16 +88,15 @@ public class crash : MonoBehaviour {
 		
 		if (ShowButton) {
 			
-			// OnGUI runs several times per frame, so the flag keeps the ad from being requested on
-			// every call.
+			// OnGUI runs several times per frame, so the flag keeps the ad and the crash clip from
+			// being started on every call.
 			if (reklamgoster == 0){		
 				ReklamScript.InsterstitialGoster();
 				reklamgoster = 1;
+				audio.enabled = true;
+				audio.PlayOneShot(Snd_Sound,1f);
 			}
 			
-			audio.enabled = true;
-			// This one-shot is issued on every OnGUI call while the crash screen is shown.
-			audio.PlayOneShot(Snd_Sound,1f);
 			direksiyon.active = false;
 			GUI.Box(new Rect(Screen.width / 2 - Screen.width/4, Screen.height/2 - Screen.height*3/10, Screen.width/2, Screen.height*3/5),"");	
 			GUI.Box(new Rect(Screen.width / 2 - Screen.width/4, Screen.height/2 - Screen.height*3/10, Screen.width/2, Screen.height*3/5),"");	
@@ -138,8 +139,6 @@ public class crash : MonoBehaviour {
 			GUI.Box(new Rect(Screen.width / 2 - Screen.width/4, Screen.height/2 - Screen.height*3/10, Screen.width/2, Screen.height*3/5),"");	
 			GUI.Label(new Rect(Screen.width / 2 - Screen.width/4 + Screen.width / 8, Screen.height / 2 - Screen.height/6, Screen.width / 5, Screen.height/10), "Time Out!",style);
 			
-			sesdurdur();
-			
             if (GUI.Button(new Rect(Screen.width / 2 - Screen.width /4 + Screen.width / 6, Screen.height / 2, Screen.width/6, Screen.height*3/10),btnagainTexture)) {
 				Application.LoadLevel(Application.loadedLevel);
 				Time.timeScale = 1;	
@@ -163,8 +162,6 @@ public class crash : MonoBehaviour {
 			GUI.Box(new Rect(Screen.width / 2 - Screen.width/4, Screen.height/2 - Screen.height*3/10, Screen.width/2, Screen.height*3/5),"");	
 			GUI.Box(new Rect(Screen.width / 2 - Screen.width/4, Screen.height/2 - Screen.height*3/10, Screen.width/2, Screen.height*3/5),"");	
 			GUI.Label(new Rect(Screen.width / 2 - Screen.width/4 + Screen.width / 8, Screen.height / 2 - Screen.height/6, Screen.width / 5, Screen.height/10), "BRAVO!",style);
-			
-			sesdurdur();
 			
 			// Written on every OnGUI call while the finish screen shows; reaching the finish is
 			// what unlocks level2 in the menu and on later screens.

@@ -31,11 +31,11 @@ public class crash10 : MonoBehaviour {
     }
 
     /// <summary>
-    /// The timer pauses only while the crash screen is up and counts in scaled time, so a timeScale
-    /// of 0 also stops it.
+    /// The timer pauses only while the crash screen is up or the finish is reached, and counts in
+    /// scaled time, so a timeScale of 0 also stops it.
     /// </summary>
     public virtual void Update() {
-        if (ShowButton) {
+        if (ShowButton || oyunbitti == 1) {
         } else
 			timer -=Time.deltaTime;
         
@@ -44,6 +44,7 @@ public class crash10 : MonoBehaviour {
             timer = 0;
             ShowButtonsurebitti = true; //Oyun bitti butonumuzu açtık  
 			Time.timeScale = 0;
+			sesdurdur();
         }
 		
 		// The finish screen appears beklemetimeri seconds after reaching the finish, and oyunbitti
@@ -55,6 +56,7 @@ public class crash10 : MonoBehaviour {
             	ShowfinishButton = true; //bitirme ekranındaki butonumuzu açtık  
 				Time.timeScale = 0;
 				oyunbitti = 0;
+				sesdurdur();
 			}
 		}
     }
@@ -85,15 +87,15 @@ public class crash10 : MonoBehaviour {
 		style.fontSize = Screen.width / 25;
 		
 		if (ShowButton) {
-			// OnGUI is called several times per frame; the flag limits the interstitial to one
-			// request per crash.
+			// OnGUI is called several times per frame; the flag limits the interstitial and the crash
+			// clip to one per crash.
 			if (reklamgoster == 0){		
 				ReklamScript.InsterstitialGoster();
 				reklamgoster = 1;
+				audio.enabled = true;
+				audio.PlayOneShot(Snd_Sound,1f);
 			}
 
-			audio.enabled = true;
-			audio.PlayOneShot(Snd_Sound,1f);
 			direksiyon.active = false;
 			GUI.Box(new Rect(Screen.width / 2 - Screen.width/4, Screen.height/2 - Screen.height*3/10, Screen.width/2, Screen.height*3/5),"");	
 			GUI.Box(new Rect(Screen.width / 2 - Screen.width/4, Screen.height/2 - Screen.height*3/10, Screen.width/2, Screen.height*3/5),"");	
@@ -124,8 +126,6 @@ public class crash10 : MonoBehaviour {
 			GUI.Box(new Rect(Screen.width / 2 - Screen.width/4, Screen.height/2 - Screen.height*3/10, Screen.width/2, Screen.height*3/5),"");	
 			GUI.Label(new Rect(Screen.width / 2 - Screen.width/4 + Screen.width / 8, Screen.height / 2 - Screen.height/6, Screen.width / 5, Screen.height/10), "Time Out!",style);
 			
-			sesdurdur();
-			
             if (GUI.Button(new Rect(Screen.width / 2 - Screen.width /4 + Screen.width / 6, Screen.height / 2, Screen.width/6, Screen.height*3/10),btnagainTexture)) {
 				Application.LoadLevel(Application.loadedLevel);
 				Time.timeScale = 1;	
@@ -142,8 +142,6 @@ public class crash10 : MonoBehaviour {
 			GUI.Box(new Rect(Screen.width / 2 - Screen.width/4, Screen.height/2 - Screen.height*3/10, Screen.width/2, Screen.height*3/5),"");	
 			GUI.Box(new Rect(Screen.width / 2 - Screen.width/4, Screen.height/2 - Screen.height*3/10, Screen.width/2, Screen.height*3/5),"");	
 			GUI.Label(new Rect(Screen.width / 2 - Screen.width/4 + Screen.width / 8, Screen.height / 2 - Screen.height/6, Screen.width / 5, Screen.height/10), "BRAVO!",style);
-			
-			sesdurdur();
 			
             if (GUI.Button(new Rect(Screen.width / 2 - Screen.width /4 + Screen.width / 6, Screen.height / 2, Screen.width/6, Screen.height*3/10),btnagainTexture)) {
 				Application.LoadLevel(Application.loadedLevel);

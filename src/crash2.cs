@@ -30,24 +30,25 @@ using UnityEngine;
 		
 		// Update is called once per frame
 		public virtual void  Update (){
-			if (ShowButton) {
+			if (ShowButton || oyunbitti == 1) {
 			} else {
 				// Time.deltaTime is scaled, so once timeScale is 0 the countdown stops. The
-				// countdown also stops after a crash.
+				// countdown also stops after a crash and at the finish.
 				timer -= Time.deltaTime;
 			}
-			// This check runs even after a crash, but the timer no longer falls then, so a crash
-			// does not turn into a time-out.
+			// This check runs even after a crash or the finish, but the timer no longer falls then,
+			// so neither turns into a time-out.
 			if (timer <= 0) {
 				timer = 0;
 				ShowButtonsurebitti = true;
 				Time.timeScale = 0;
+				sesdurdur ();
 			}
 			
 			//Bitiþ Noktasýna Geldiyse
 			if (oyunbitti == 1) {
-				// This wait relies on timeScale still being 1. If the timer or a crash has already
-				// frozen time, deltaTime is 0 and the finish screen never appears.
+				// This wait relies on timeScale still being 1. If a crash has already frozen time,
+				// deltaTime is 0 and the finish screen never appears.
 				beklemetimeri -= Time.deltaTime;
 				if (beklemetimeri <= 0) {
 					beklemetimeri = 0;
@@ -55,6 +56,7 @@ using UnityEngine;
 					Time.timeScale = 0;
 					// Clearing the flag makes the finish screen trigger only once.
 					oyunbitti = 0;
+					sesdurdur ();
 				}
 			}
 		}
@@ -84,15 +86,14 @@ using UnityEngine;
 		style.fontSize = Screen.width/25;
 
 			if (ShowButton) {
-				// OnGUI runs several times per frame, and this flag keeps the ad to one per crash.
+				// OnGUI runs several times per frame, and this flag keeps the ad and the crash clip
+				// to one per crash.
 				if (reklamgoster == 0) {
 					ReklamScript.InsterstitialGoster ();
 					reklamgoster = 1;
+					audio.enabled = true;
+					audio.PlayOneShot (Snd_Sound, 1f);
 				}
-				audio.enabled = true;
-			    // This runs on every OnGUI call while the crash screen is up, so the clip is
-			    // started again and again rather than once.
-			    audio.PlayOneShot (Snd_Sound, 1f);
 				direksiyon.active = false;
 				
 				
@@ -136,8 +137,6 @@ using UnityEngine;
 				GUI.Box(new Rect (Screen.width / 2 - Screen.width/4,Screen.height / 2 - Screen.height * 3/10 ,Screen.width / 2,Screen.height * 3/5), string.Empty);	
 				GUI.Label (new Rect (Screen.width / 2 - Screen.width/4 + Screen.width/8  ,Screen.height /2  - Screen.height/6 ,Screen.width/5 ,Screen.height/10), "Time Out!", style);
 				
-				sesdurdur ();
-				
 				if (GUI.Button (new Rect (Screen.width / 2 - Screen.width/4 + Screen.width/6 ,Screen.height /2 ,Screen.width/6 ,Screen.height * 3/10 ), btnagainTexture)) {
 					Application.LoadLevel(Application.loadedLevel);
 					Time.timeScale = 1;
@@ -165,8 +164,6 @@ using UnityEngine;
 				GUI.Box(new Rect (Screen.width / 2 - Screen.width/4,Screen.height / 2 - Screen.height * 3/10 ,Screen.width / 2,Screen.height * 3/5), string.Empty);	
 				GUI.Box(new Rect (Screen.width / 2 - Screen.width/4,Screen.height / 2 - Screen.height * 3/10 ,Screen.width / 2,Screen.height * 3/5), string.Empty);	
 				GUI.Label (new Rect (Screen.width / 2 - Screen.width/4 + Screen.width/8  ,Screen.height /2  - Screen.height/6 ,Screen.width/5 ,Screen.height/10), "BRAVO!", style);
-				
-				sesdurdur ();
 								
 				// Written on every GUI pass while the finish screen is shown, and it unlocks the
 				// next level for later rounds.

@@ -27,10 +27,10 @@ public class crash3 : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void  Update (){
-		if (ShowButton) {
+		if (ShowButton || oyunbitti == 1) {
 		} else {
 			// Scaled deltaTime means the countdown halts while time is frozen and stops entirely
-			// after a crash.
+			// after a crash or at the finish.
 			timer -= Time.deltaTime;
 		}
 		if(timer <= 0)
@@ -38,12 +38,13 @@ public class crash3 : MonoBehaviour {
 			timer = 0;
 			ShowButtonsurebitti = true;
 			Time.timeScale = 0;
+			sesdurdur ();
 		}	
 		
 		//Bitiþ Noktasýna Geldiyse
 		if(oyunbitti == 1){
-			// This only counts down while timeScale is above 0, so it stalls if a crash or
-			// time-out froze time first.
+			// This only counts down while timeScale is above 0, so it stalls if a crash froze
+			// time first.
 			beklemetimeri -= Time.deltaTime;
 			if(beklemetimeri <= 0)
 			{		
@@ -52,6 +53,7 @@ public class crash3 : MonoBehaviour {
 				Time.timeScale = 0;
 				// Clearing the flag keeps the finish trigger to a single firing.
 				oyunbitti = 0;
+				sesdurdur ();
 			}
 		}		
 	}	
@@ -80,14 +82,14 @@ public class crash3 : MonoBehaviour {
 		style.fontSize = Screen.width/25;
 
 			if (ShowButton) {
-				// OnGUI runs several times a frame, and this flag limits the ad to one per crash.
+				// OnGUI runs several times a frame, and this flag limits the ad and the crash clip
+				// to one per crash.
 				if (reklamgoster == 0) {
 					ReklamScript.InsterstitialGoster ();
 					reklamgoster = 1;
+					audio.enabled = true;
+					audio.PlayOneShot (Snd_Sound, 1f);
 				}
-				audio.enabled = true;
-			    // Called on every GUI pass while the crash screen is shown.
-			    audio.PlayOneShot (Snd_Sound, 1f);
 				direksiyon.active = false;
 				
 				
@@ -129,8 +131,6 @@ public class crash3 : MonoBehaviour {
 				GUI.Box(new Rect (Screen.width / 2 - Screen.width/4,Screen.height / 2 - Screen.height * 3/10 ,Screen.width / 2,Screen.height * 3/5), string.Empty);	
 				GUI.Label (new Rect (Screen.width / 2 - Screen.width/4 + Screen.width/8  ,Screen.height /2  - Screen.height/6 ,Screen.width/5 ,Screen.height/10), "Time Out!", style);
 				
-				sesdurdur ();
-				
 				if (GUI.Button (new Rect (Screen.width / 2 - Screen.width/4 + Screen.width/6 ,Screen.height /2 ,Screen.width/6 ,Screen.height * 3/10 ), btnagainTexture)) {
 					Application.LoadLevel(Application.loadedLevel);
 					Time.timeScale = 1;
@@ -157,8 +157,6 @@ public class crash3 : MonoBehaviour {
 				GUI.Box(new Rect (Screen.width / 2 - Screen.width/4,Screen.height / 2 - Screen.height * 3/10 ,Screen.width / 2,Screen.height * 3/5), string.Empty);	
 				GUI.Box(new Rect (Screen.width / 2 - Screen.width/4,Screen.height / 2 - Screen.height * 3/10 ,Screen.width / 2,Screen.height * 3/5), string.Empty);	
 				GUI.Label (new Rect (Screen.width / 2 - Screen.width/4 + Screen.width/8  ,Screen.height /2  - Screen.height/6 ,Screen.width/5 ,Screen.height/10), "BRAVO!", style);
-				
-				sesdurdur ();
 								
 				// Written on each GUI pass while the finish screen is up, unlocking level4 for
 				// later runs.

@@ -32,7 +32,7 @@ public int reklamgoster=0;
 	
 	void Update () 
 	{
-		if(ShowButton==true){}
+		if(ShowButton==true || oyunbitti==1){}
 		else timer -= Time.deltaTime;
 		
 		// Uses !(timer>0) so that zero or a negative overshoot both count as time out; the timer
@@ -44,6 +44,7 @@ public int reklamgoster=0;
 		ShowButtonsurebitti=true;
 
 		Time.timeScale=0;
+		sesdurdur();
 		}
 // Reaching the finish does not stop play at once; beklemetimeri (1 second) has to run down first,
 // and then the finish menu opens.
@@ -57,6 +58,7 @@ beklemetimeri = 0;
 		ShowfinishButton=true;
 	Time.timeScale=0;
 	oyunbitti=0;
+	sesdurdur();
 }
 }
 		
@@ -88,13 +90,12 @@ beklemetimeri = 0;
 		{
 			
 			
-			// OnGUI runs several times per frame, so without this flag the ad call would repeat on
-			// every pass.
-			if(reklamgoster==0){ReklamScript.InsterstitialGoster();reklamgoster=1;}
+			// OnGUI runs several times per frame, so without this flag the ad call and the crash clip
+			// would repeat on every pass.
+			if(reklamgoster==0){ReklamScript.InsterstitialGoster();reklamgoster=1;
 		GetComponent<AudioSource>().enabled = true;
-		// This runs on every OnGUI pass while the crash menu is shown, so the clip is started
-		// again and again, not just once.
 		GetComponent<AudioSource>().PlayOneShot(Snd_Sound, 1);
+			}
 			direksiyon.SetActive(false);
 		//finish yazisi
 		GUI.Box (new Rect (Screen.width/2-Screen.width/4,Screen.height/2-Screen.height*3/10,Screen.width/2,Screen.height*3/5),string.Empty);
@@ -150,7 +151,6 @@ GUI.Label(new Rect(Screen.width/2-Screen.width/4+Screen.width/8, Screen.height/2
 		GUI.Box (new Rect (Screen.width/2-Screen.width/4,Screen.height/2-Screen.height*3/10,Screen.width/2,Screen.height*3/5),string.Empty);
 		GUI.Box (new Rect (Screen.width/2-Screen.width/4,Screen.height/2-Screen.height*3/10,Screen.width/2,Screen.height*3/5), string.Empty);
 GUI.Label(new Rect(Screen.width/2-Screen.width/4+Screen.width/8, Screen.height/2-Screen.height/6, Screen.width/5, Screen.height/10), "Time Out!",style);
-	sesdurdur();
 					//againlevel
 					if (GUI.Button (new Rect (Screen.width/2-Screen.width/4+Screen.width/6,Screen.height/2,Screen.width/6,Screen.height*3/10), btnagainTexture))
 					{
@@ -186,7 +186,6 @@ GUI.Label(new Rect(Screen.width/2-Screen.width/4+Screen.width/8, Screen.height/2
 		GUI.Box (new Rect (Screen.width/2-Screen.width/4,Screen.height/2-Screen.height*3/10,Screen.width/2,Screen.height*3/5),string.Empty);
 		GUI.Box (new Rect (Screen.width/2-Screen.width/4,Screen.height/2-Screen.height*3/10,Screen.width/2,Screen.height*3/5), string.Empty);
 GUI.Label(new Rect(Screen.width/2-Screen.width/4+Screen.width/8, Screen.height/2-Screen.height/6, Screen.width/5, Screen.height/10), "BRAVO!",style);
-		sesdurdur();
 		// This unlocks level 6 for later menus. It is written on every OnGUI pass while the menu
 		// is shown.
 		PlayerPrefs.SetInt("Level6save",1);

@@ -15,8 +15,8 @@ public class crash6 : MonoBehaviour {
 	public GUIStyle  styletime;	
 	
 	/// <summary>
-	/// Seconds left. It counts down only while no crash screen is up, and the time-out screen puts
-	/// it back to 10.
+	/// Seconds left. It counts down only while no crash screen is up and the finish is not reached,
+	/// and the time-out screen puts it back to 10.
 	/// </summary>
 	public float timer=10.0f;
 	/// <summary>
@@ -46,7 +46,7 @@ public class crash6 : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
- 		if(ShowButton){
+ 		if(ShowButton || oyunbitti==1){
 		}
 		else {timer -=Time.deltaTime;}
  		// Clamped to 0 so the display shows "0". Setting timeScale to 0 also makes deltaTime 0, so
@@ -55,13 +55,14 @@ public class crash6 : MonoBehaviour {
 			timer=0;	
 			ShowButtonsurebitti = true;
 			Time.timeScale = 0;
+			sesdurdur();
 		}	
 		
 
 		
 		
  		// This wait runs on scaled time, so it only finishes while timeScale is above 0. After a
- 		// crash or time-out pause it never reaches zero.
+ 		// crash pause it never reaches zero.
  		if(oyunbitti==1){
 			beklemetimeri-=Time.deltaTime;
 			if(beklemetimeri<=0){
@@ -69,6 +70,7 @@ public class crash6 : MonoBehaviour {
 				ShowfinishButton = true;
 				Time.timeScale = 0;
 				oyunbitti=0;			
+				sesdurdur();
 			}	
 
 		}		
@@ -110,10 +112,10 @@ public class crash6 : MonoBehaviour {
 			if(reklamgoster == 0){
 				ReklamScript.InsterstitialGoster();					
 				reklamgoster = 1;
+				audio.enabled = true;
+				audio.PlayOneShot(Snd_Sound);
 			}
 		
-			audio.enabled = true;					
-			audio.PlayOneShot(Snd_Sound);					
 			direksiyon.active = false;		
 			GUI.Box(new Rect( Screen.width/2 - Screen.width/4  , Screen.height/2 - Screen.height*3/10 , Screen.width/2 , Screen.height*3/5 ),"");	
 			GUI.Box(new Rect( Screen.width/2 - Screen.width/4  , Screen.height/2 - Screen.height*3/10 , Screen.width/2 , Screen.height*3/5 ),"");	
@@ -149,7 +151,6 @@ public class crash6 : MonoBehaviour {
 			GUI.Box(new Rect( Screen.width/2 - Screen.width/4  , Screen.height/2 - Screen.height*3/10 , Screen.width/2 , Screen.height*3/5 ),"");	
 			GUI.Box(new Rect( Screen.width/2 - Screen.width/4  , Screen.height/2 - Screen.height*3/10 , Screen.width/2 , Screen.height*3/5 ),"");	
 			GUI.Label(new Rect( Screen.width/2 - Screen.width/4 + Screen.width/8 , Screen.height/2 - Screen.height/6 , Screen.width/5 , Screen.height/10),"Time Out!",style);				
-			sesdurdur();			
 			
 			if(GUI.Button( new Rect( Screen.width/2 - Screen.width/4+ Screen.width/6, Screen.height/2 , Screen.width/6 , Screen.height*3/10),btnagainTexture)) 
 			{  Application.LoadLevel(Application.loadedLevel); Time.timeScale = 1;		
@@ -177,7 +178,6 @@ public class crash6 : MonoBehaviour {
 			GUI.Box(new Rect( Screen.width/2 - Screen.width/4  , Screen.height/2 - Screen.height*3/10 , Screen.width/2 , Screen.height*3/5 ),"");	
 			GUI.Box(new Rect( Screen.width/2 - Screen.width/4  , Screen.height/2 - Screen.height*3/10 , Screen.width/2 , Screen.height*3/5 ),"");	
 			GUI.Label(new Rect( Screen.width/2 - Screen.width/4 + Screen.width/8 , Screen.height/2 - Screen.height/6 , Screen.width/5 , Screen.height/10),"BRAVO!",style);				
-			sesdurdur();
 			// Runs on every OnGUI call while the finish screen is up. The save key unlocks the
 			// next-level button on the other screens.
 			PlayerPrefs.SetInt("Level7save", 1);

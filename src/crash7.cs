@@ -14,7 +14,8 @@ public class crash7 : MonoBehaviour {
 	public GUIStyle  styletime;	
 	
 	/// <summary>
-	/// Seconds left. It stops while the crash screen is up and goes back to 10 on time-out.
+	/// Seconds left. It stops while the crash screen is up or the finish is reached, and goes back
+	/// to 10 on time-out.
 	/// </summary>
 	public float timer=10.0f;
 	public float beklemetimeri=1.0f;
@@ -40,7 +41,7 @@ public class crash7 : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
- 		if(ShowButton){
+ 		if(ShowButton || oyunbitti==1){
 		}
 		else {timer -=Time.deltaTime;}
  		// At zero the game pauses. With deltaTime then 0, the timer and the finish wait both stop.
@@ -48,6 +49,7 @@ public class crash7 : MonoBehaviour {
 			timer=0;	
 			ShowButtonsurebitti = true;
 			Time.timeScale = 0;
+			sesdurdur();
 		}	
 		
 
@@ -61,6 +63,7 @@ public class crash7 : MonoBehaviour {
 				ShowfinishButton = true;
 				Time.timeScale = 0;
 				oyunbitti=0;			
+				sesdurdur();
 			}	
 
 		}		
@@ -100,10 +103,10 @@ public class crash7 : MonoBehaviour {
 			if(reklamgoster == 0){
 				ReklamScript.InsterstitialGoster();					
 				reklamgoster = 1;
+				audio.enabled = true;
+				audio.PlayOneShot(Snd_Sound);
 			}			
 			
-			audio.enabled = true;					
-			audio.PlayOneShot(Snd_Sound);					
 			direksiyon.active = false;		
 			GUI.Box(new Rect( Screen.width/2 - Screen.width/4  , Screen.height/2 - Screen.height*3/10 , Screen.width/2 , Screen.height*3/5 ),"");	
 			GUI.Box(new Rect( Screen.width/2 - Screen.width/4  , Screen.height/2 - Screen.height*3/10 , Screen.width/2 , Screen.height*3/5 ),"");	
@@ -140,7 +143,6 @@ public class crash7 : MonoBehaviour {
 			GUI.Box(new Rect( Screen.width/2 - Screen.width/4  , Screen.height/2 - Screen.height*3/10 , Screen.width/2 , Screen.height*3/5 ),"");	
 			GUI.Box(new Rect( Screen.width/2 - Screen.width/4  , Screen.height/2 - Screen.height*3/10 , Screen.width/2 , Screen.height*3/5 ),"");	
 			GUI.Label(new Rect( Screen.width/2 - Screen.width/4 + Screen.width/8 , Screen.height/2 - Screen.height/6 , Screen.width/5 , Screen.height/10),"Time Out!",style);				
-			sesdurdur();			
 			
 			if(GUI.Button( new Rect( Screen.width/2 - Screen.width/4+ Screen.width/6, Screen.height/2 , Screen.width/6 , Screen.height*3/10),btnagainTexture)) 
 			{  Application.LoadLevel(Application.loadedLevel); Time.timeScale = 1;		
@@ -167,7 +169,6 @@ public class crash7 : MonoBehaviour {
 			GUI.Box(new Rect( Screen.width/2 - Screen.width/4  , Screen.height/2 - Screen.height*3/10 , Screen.width/2 , Screen.height*3/5 ),"");	
 			GUI.Box(new Rect( Screen.width/2 - Screen.width/4  , Screen.height/2 - Screen.height*3/10 , Screen.width/2 , Screen.height*3/5 ),"");	
 			GUI.Label(new Rect( Screen.width/2 - Screen.width/4 + Screen.width/8 , Screen.height/2 - Screen.height/6 , Screen.width/5 , Screen.height/10),"BRAVO!",style);				
-			sesdurdur();
 			// Written on every OnGUI call while the finish screen is up.
 			PlayerPrefs.SetInt("Level8save", 1);
 		

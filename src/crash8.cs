@@ -26,9 +26,9 @@ public virtual void Start () {
 }
 
 public virtual void Update () {
-	// The countdown stops only while the crash screen is up; Time.deltaTime is already zero once
-	// timeScale is 0, so pausing also freezes it.
-	if(ShowButton==false)
+	// The countdown stops only while the crash screen is up or the finish is reached;
+	// Time.deltaTime is already zero once timeScale is 0, so pausing also freezes it.
+	if(ShowButton==false && oyunbitti==0)
 	{
 		timer -= Time.deltaTime;
 	}
@@ -38,6 +38,7 @@ public virtual void Update () {
 		timer = 0;
 		ShowButtonsurebitti = true;
 		Time.timeScale = 0;
+		sesdurdur();
 	}
 	
 	// Touching the finish does not end play at once: with beklemetimeri=1 the finish screen
@@ -51,6 +52,7 @@ public virtual void Update () {
 			ShowfinishButton=true;
 			Time.timeScale = 0;
 			oyunbitti=0;
+			sesdurdur();
 		}
 	}
 }
@@ -81,16 +83,15 @@ public virtual void OnGUI () {
 	if(ShowButton==true)
 	{
 	
-	// OnGUI runs several times per frame, so this flag keeps the ad to one call per crash.
+	// OnGUI runs several times per frame, so this flag keeps the ad and the crash clip to one call
+	// per crash.
 	if(reklamgoster==0)
 	{
 		ReklamScript.InsterstitialGoster();
 		reklamgoster=1;
+		this.audio.enabled = true;
+		this.audio.PlayOneShot(Snd_Sound, 1.0F);
 	}
-	
-	this.audio.enabled = true;
-	// Runs on every OnGUI pass while the crash screen is shown, not once.
-	this.audio.PlayOneShot(Snd_Sound, 1.0F);
 	
 	direksiyon.active = false;
 	GUI.Box(new Rect((Screen.width/2-Screen.width/4), Screen.height/2-(Screen.height*3/10),Screen.width/2, Screen.height*3/5),"");
@@ -132,8 +133,6 @@ public virtual void OnGUI () {
 		GUI.Box(new Rect((Screen.width/2-Screen.width/4), Screen.height/2-(Screen.height*3/10), Screen.width/2, Screen.height*3/5 ),"");
 		GUI.Label(new Rect((Screen.width/2-Screen.width/4)+Screen.width/8,Screen.height/2-Screen.height/6,Screen.width/5,Screen.height/10),"Time Out!",style);
 		
-		sesdurdur();
-		
 		if(GUI.Button(new Rect((Screen.width/2-Screen.width/4)+Screen.width/6,Screen.height/2,Screen.width/6, Screen.height*3/10), btnagainTexture ))
 		{
 			Application.LoadLevel (Application.loadedLevel);
@@ -159,7 +158,6 @@ public virtual void OnGUI () {
 		GUI.Box(new Rect((Screen.width/2-Screen.width/4), Screen.height/2-(Screen.height*3/10),Screen.width/2, Screen.height*3/5),"");
 		GUI.Box(new Rect((Screen.width/2-Screen.width/4), Screen.height/2-(Screen.height*3/10), Screen.width/2, Screen.height*3/5 ),"");
 		GUI.Label(new Rect((Screen.width/2-Screen.width/4)+Screen.width/8,Screen.height/2-Screen.height/6,Screen.width/5,Screen.height/10),"BRAVO!",style);
-		sesdurdur();
 		// Written on every GUI pass while this screen shows; this is what unlocks the next-level
 		// button on later crash and time-out screens.
 		PlayerPrefs.SetInt("Level9save",1);

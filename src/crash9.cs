@@ -26,8 +26,9 @@ public virtual void Start () {
 }
 
 public virtual void Update () {
-	// Pausing on a crash freezes this countdown, and timeScale 0 also makes deltaTime zero.
-	if(ShowButton==false)
+	// Pausing on a crash or reaching the finish freezes this countdown, and timeScale 0 also makes
+	// deltaTime zero.
+	if(ShowButton==false && oyunbitti==0)
 	{
 		timer -= Time.deltaTime;
 	}
@@ -38,6 +39,7 @@ public virtual void Update () {
 		timer = 0;
 		ShowButtonsurebitti = true;
 		Time.timeScale = 0;
+		sesdurdur();
 	}
 	
 	// Finish delay: beklemetimeri counts down from 1 s, then the finish screen shows and pausing
@@ -51,6 +53,7 @@ public virtual void Update () {
 			ShowfinishButton=true;
 			Time.timeScale = 0;
 			oyunbitti=0;
+			sesdurdur();
 		}
 	}
 }
@@ -80,15 +83,15 @@ public virtual void OnGUI () {
 	if(ShowButton==true)
 	{
 	
-	// Because OnGUI repeats every frame, this guard limits the interstitial to one per crash.
+	// Because OnGUI repeats every frame, this guard limits the interstitial and the crash clip to
+	// one per crash.
 	if(reklamgoster==0)
 	{
 		ReklamScript.InsterstitialGoster();
 		reklamgoster=1;
+		this.audio.enabled = true;
+		this.audio.PlayOneShot(Snd_Sound, 1.0F);
 	}
-	
-	this.audio.enabled = true;
-	this.audio.PlayOneShot(Snd_Sound, 1.0F);
 	
 	direksiyon.active = false;
 	GUI.Box(new Rect((Screen.width/2-Screen.width/4), Screen.height/2-(Screen.height*3/10),Screen.width/2, Screen.height*3/5),"");
@@ -129,8 +132,6 @@ public virtual void OnGUI () {
 		GUI.Box(new Rect((Screen.width/2-Screen.width/4), Screen.height/2-(Screen.height*3/10), Screen.width/2, Screen.height*3/5 ),"");
 		GUI.Label(new Rect((Screen.width/2-Screen.width/4)+Screen.width/8,Screen.height/2-Screen.height/6,Screen.width/5,Screen.height/10),"Time Out!",style);
 		
-		sesdurdur();
-		
 		if(GUI.Button(new Rect((Screen.width/2-Screen.width/4)+Screen.width/6,Screen.height/2,Screen.width/6, Screen.height*3/10), btnagainTexture ))
 		{
 			Application.LoadLevel (Application.loadedLevel);
@@ -156,7 +157,6 @@ public virtual void OnGUI () {
 		GUI.Box(new Rect((Screen.width/2-Screen.width/4), Screen.height/2-(Screen.height*3/10),Screen.width/2, Screen.height*3/5),"");
 		GUI.Box(new Rect((Screen.width/2-Screen.width/4), Screen.height/2-(Screen.height*3/10), Screen.width/2, Screen.height*3/5 ),"");
 		GUI.Label(new Rect((Screen.width/2-Screen.width/4)+Screen.width/8,Screen.height/2-Screen.height/6,Screen.width/5,Screen.height/10),"BRAVO!",style);
-		sesdurdur();
 		// Saving here, on every GUI pass, is what unlocks "level10" from the other screens.
 		PlayerPrefs.SetInt("Level10save",1);
 		if(GUI.Button(new Rect((Screen.width/2-Screen.width/4)+Screen.width/6,Screen.height/2,Screen.width/6, Screen.height*3/10), btnagainTexture ))

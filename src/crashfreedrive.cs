@@ -27,7 +27,7 @@ public class crashfreedrive : MonoBehaviour {
  
  void Update () {
  
- if(!ShowButton){
+ if(!ShowButton && oyunbitti == 0){
  timer -= Time.deltaTime; //timer decreasing
  }
  
@@ -38,6 +38,7 @@ public class crashfreedrive : MonoBehaviour {
  timer = 0;
   ShowButtonsurebitti = true;
     Time.timeScale = 0;
+    sesdurdur();
  }
 	
  		// oyunbitti set to 1 starts a short delay of beklemetimeri seconds before the finish panel
@@ -51,6 +52,7 @@ public class crashfreedrive : MonoBehaviour {
 			ShowfinishButton = true;
 			Time.timeScale = 0;
 			oyunbitti = 0;
+			sesdurdur();
 		}
 		}
 		
@@ -84,15 +86,15 @@ public class crashfreedrive : MonoBehaviour {
  
  if(ShowButton){
  
- // reklamgoster guards the interstitial so it is requested once per crash, not on every OnGUI
- // call.
+ // reklamgoster guards the interstitial and the crash clip so each is started once per crash, not
+ // on every OnGUI call.
  if (reklamgoster == 0){
     ReklamScript.InsterstitialGoster();
  reklamgoster = 1;
- }
- 
  audio.enabled = true;
  audio.PlayOneShot(Snd_Sound, 1f);
+ }
+ 
  direksiyon.active = false;
  GUI.Box ( new Rect (Screen.width/2 - Screen.width/4,Screen.height/2 - (3*Screen.height)/10,Screen.width/2,3*Screen.height/5), string.Empty);
   GUI.Box ( new Rect (Screen.width/2 - Screen.width/4,Screen.height/2 - (3*Screen.height)/10,Screen.width/2,3*Screen.height/5), string.Empty);
@@ -141,7 +143,6 @@ public class crashfreedrive : MonoBehaviour {
   GUI.Box ( new Rect (Screen.width/2 - Screen.width/4,Screen.height/2 - (3*Screen.height)/10,Screen.width/2,3*Screen.height/5), string.Empty);
   GUI.Box ( new Rect (Screen.width/2 - Screen.width/4,Screen.height/2 - (3*Screen.height)/10,Screen.width/2,3*Screen.height/5), string.Empty);
   GUI.Label(new Rect(Screen.width/2 - Screen.width/4 + Screen.width/8,Screen.height/2 - (Screen.height/6) , Screen.width/5,Screen.height/10), "Time Out!", style);
-     sesdurdur();
   if( GUI.Button( new Rect (Screen.width/2 - Screen.width/4 + Screen.width/6,Screen.height/2,Screen.width/6,(3*Screen.height)/10), btnagainTexture)){
   
   Application.LoadLevel(Application.loadedLevel); //application go to last load level
@@ -163,7 +164,6 @@ public class crashfreedrive : MonoBehaviour {
   GUI.Box ( new Rect (Screen.width/2 - Screen.width/4,Screen.height/2 - (3*Screen.height)/10,Screen.width/2,3*Screen.height/5), string.Empty);
   GUI.Box ( new Rect (Screen.width/2 - Screen.width/4,Screen.height/2 - (3*Screen.height)/10,Screen.width/2,3*Screen.height/5), string.Empty);
   GUI.Label(new Rect(Screen.width/2 - Screen.width/4 + Screen.width/8,Screen.height/2 - (Screen.height/6) , Screen.width/5,Screen.height/10), "BRAVO!", style);
-      sesdurdur();
       // Runs on every OnGUI call while the panel shows; writing the same value again is harmless.
       PlayerPrefs.SetInt("Level2save",1);
   if( GUI.Button( new Rect (Screen.width/2 - Screen.width/4 + Screen.width/6,Screen.height/2,Screen.width/6,(3*Screen.height)/10), btnagainTexture)){

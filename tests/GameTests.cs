@@ -87,6 +87,25 @@ public class GameTests {
 		Assert.Equal(2, ReklamScript.gosterilen);
 	}
 
+	[Theory]
+	[InlineData("level1")]
+	[InlineData("level2")]
+	[InlineData("level3")]
+	[InlineData("level4")]
+	[InlineData("level5")]
+	[InlineData("level6")]
+	[InlineData("level7")]
+	[InlineData("level8")]
+	[InlineData("level9")]
+	[InlineData("level10")]
+	[InlineData("freedrive")]
+	public void CrashClipPlaysOncePerCrash(string scene) {
+		host.Load(scene);
+		host.Hit("nesne");
+		host.Wait(0.5f);
+		Assert.Single(host.car.GetComponent<AudioSource>().oneShots, clip => clip.name == "Snd_Sound");
+	}
+
 	[Fact]
 	public void TimeOutAfterTenSeconds() {
 		host.Load("level1");
@@ -121,6 +140,7 @@ public class GameTests {
 	[InlineData(10, null, null)]
 	public void FinishingUnlocksAndLoadsTheNextLevel(int level, string saveKey, string next) {
 		host.Load("level" + level);
+		host.Wait(9.5f);
 		host.Hit("bitis");
 		host.Wait(1.1f);
 		Assert.True(Drawn("label BRAVO!"));
@@ -142,6 +162,7 @@ public class GameTests {
 		Assert.Equal(1, ReklamScript.gosterilen);
 
 		Press("btnagainTexture");
+		host.Wait(9.5f);
 		host.Hit("bitis");
 		host.Wait(1.1f);
 		Assert.True(Drawn("label BRAVO!"));

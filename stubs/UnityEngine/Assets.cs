@@ -1,4 +1,6 @@
 // Stand-in for the Unity engine: textures, sound, GUI textures and styles; nothing is drawn or played.
+using System.Collections.Generic;
+
 namespace UnityEngine {
 	public class Texture : Object {
 	}
@@ -11,11 +13,15 @@ namespace UnityEngine {
 
 	public class AudioSource : Behaviour {
 		public bool isPlaying;
+		/// <summary>Each clip that PlayOneShot started, oldest first.</summary>
+		public readonly List<AudioClip> oneShots = new List<AudioClip>();
 
 		public void PlayOneShot(AudioClip clip) {
+			oneShots.Add(clip);
 		}
 
 		public void PlayOneShot(AudioClip clip, float volume) {
+			oneShots.Add(clip);
 		}
 
 		public void Play() { isPlaying = true; }
