@@ -10,10 +10,6 @@ public class camera : MonoBehaviour {
 	public GUITexture cameradegistir;
 	public float cameradegistirEbat = 100f;
 	
-	public camera() {
-        cameradegistirEbat = 100f;
-    }
-
 	public virtual void Start () {
 		cam1.enabled = true;
 		cam2.enabled = false;
@@ -26,31 +22,28 @@ public class camera : MonoBehaviour {
 	
 	public virtual void Update(){
 	
-		bool active;
-		active = true;
-		int i;
 		// A held touch stays Stationary for many frames, so cameradegiskeni latches after the
 		// first switch and only a touch ending clears it; without the latch the view would cycle
 		// every frame.
-		for(i=0; i < Input.touchCount; i++){
+		for(int i=0; i < Input.touchCount; i++){
 			Touch touch = Input.GetTouch(i);
 			if(touch.phase == TouchPhase.Stationary && cameradegistir.HitTest(touch.position)) {
 				if(cameradegiskeni==0) {
 					// Order is cam1 to cam2 to cam3 and back to cam1; if none is enabled no branch
 					// runs and the tap does nothing.
-					if(cam1.enabled==active) {
+					if(cam1.enabled) {
 						cam1.enabled = false;
 						cam2.enabled = true;
 						cam3.enabled = false;
 					}
 				
-					else if(cam2.enabled==active) {
+					else if(cam2.enabled) {
 						cam2.enabled = false;
 						cam3.enabled = true;
 						cam1.enabled = false;
 					}
 				
-					else if(cam3.enabled==active) {
+					else if(cam3.enabled) {
 						cam1.enabled = true;
 						cam2.enabled = false;
 						cam3.enabled = false;
