@@ -189,14 +189,14 @@ public class crash : MonoBehaviour {
 	/// Plays the clip once, then starts the AudioSource's own clip.
 	/// </summary>
 	public virtual void sesoynat(){
-		audio.PlayOneShot(sound);//sesi çaldýr
-		audio.Play ();//tekrarlamayý baþlat
+		audio.PlayOneShot(sound);//sesi çaldır
+		audio.Play ();//tekrarlamayı başlat
 	}
 	/// <summary>
 	/// Plays the clip once, then stops the AudioSource's own clip.
 	/// </summary>
 	public virtual void sesdurdur(){
-		audio.PlayOneShot(sound);//sesi çaldýr
-		audio.Stop ();//tekrarlamayý durdur
+		audio.PlayOneShot(sound);//sesi çaldır
+		audio.Stop ();//tekrarlamayı durdur
 	}
 }

@@ -156,11 +156,11 @@ public class crash10 : MonoBehaviour {
 	}
 	
 	public virtual void sesoynat(){
-		audio.PlayOneShot(sound);//sesi çaldýr
-		audio.Play ();//tekrarlamayý baþlat
+		audio.PlayOneShot(sound);//sesi çaldır
+		audio.Play ();//tekrarlamayı başlat
 	}
 	public virtual void sesdurdur(){
-		audio.PlayOneShot(sound);//sesi çaldýr
-		audio.Stop ();//tekrarlamayý durdur
+		audio.PlayOneShot(sound);//sesi çaldır
+		audio.Stop ();//tekrarlamayı durdur
 	}
 }

@@ -45,7 +45,7 @@ using UnityEngine;
 				sesdurdur ();
 			}
 			
-			//Bitiþ Noktasýna Geldiyse
+			//Bitiş Noktasına Geldiyse
 			if (oyunbitti == 1) {
 				// This wait relies on timeScale still being 1. If a crash has already frozen time,
 				// deltaTime is 0 and the finish screen never appears.

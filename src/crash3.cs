@@ -41,7 +41,7 @@ public class crash3 : MonoBehaviour {
 			sesdurdur ();
 		}	
 		
-		//Bitiþ Noktasýna Geldiyse
+		//Bitiş Noktasına Geldiyse
 		if(oyunbitti == 1){
 			// This only counts down while timeScale is above 0, so it stalls if a crash froze
 			// time first.
